@@ -1,0 +1,5 @@
+namespace Valvidor.Notificaciones.Domain;
+
+public class WhatsappTemplate
+{
+}
