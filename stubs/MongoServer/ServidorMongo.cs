@@ -1,4 +1,4 @@
-// Stand-in for a MongoDB server: speaks the part of the wire protocol that the 2.30 driver uses
+// Stand-in for a MongoDB server: speaks the part of the wire protocol that the 3.14 driver uses
 // here (OP_QUERY isMaster, OP_MSG commands) and keeps the documents in memory. It is no database.
 using System;
 using System.Collections.Generic;

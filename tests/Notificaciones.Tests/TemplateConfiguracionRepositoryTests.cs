@@ -4,6 +4,7 @@ using System.Threading.Tasks;
 using Microsoft.Extensions.DependencyInjection;
 using Microsoft.Extensions.Options;
 using MongoDB.Bson;
+using MongoDB.Bson.Serialization;
 using MongoDB.Driver;
 using Valvidor.Notificaciones.Domain;
 using Valvidor.Notificaciones.Domain.Configuracion;
@@ -56,5 +57,16 @@ public class TemplateConfiguracionRepositoryTests
         var sinPlantillas = Guid.NewGuid();
         await coleccion.InsertOneAsync(new BsonDocument("_id", new BsonBinaryData(sinPlantillas, GuidRepresentation.CSharpLegacy)));
         Assert.Empty((await repositorio.GetAsync(sinPlantillas)).WhatsappTemplates);
+    }
+
+    [Fact]
+    public void UnaHoraSeGuardaComoTextoYSeLeeIgual()
+    {
+        var horas = new Dictionary<string, TimeOnly> { ["Hora"] = new TimeOnly(9, 30, 15) };
+
+        var documento = horas.ToBsonDocument();
+
+        Assert.Equal(BsonType.String, documento["Hora"].BsonType);
+        Assert.Equal(horas, BsonSerializer.Deserialize<Dictionary<string, TimeOnly>>(documento));
     }
 }

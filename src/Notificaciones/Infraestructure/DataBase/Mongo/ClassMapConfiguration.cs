@@ -24,7 +24,7 @@ public class ClassMapConfiguration
         // is written as a string.
         MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(DateTimeSerializer.UtcInstance);
         MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(typeof(decimal), new DecimalSerializer(MongoDB.Bson.BsonType.Decimal128));
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(typeof(TimeOnly), new StringSerializer(MongoDB.Bson.BsonType.String));
+        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(typeof(TimeOnly), new TimeOnlySerializer(MongoDB.Bson.BsonType.String));
 
         var pack = new ConventionPack
         {
