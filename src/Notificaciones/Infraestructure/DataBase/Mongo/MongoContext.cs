@@ -11,6 +11,7 @@ using Microsoft.Extensions.Options;
 using Valvidor.Notificaciones.Domain.Configuracion;
 using MongoDB.Bson.Serialization;
 using System.Net.Security;
+using System.Security.Cryptography.X509Certificates;
 
 namespace Valvidor.Notificaciones.Infraestructure.DataBase.Mongo;
 
@@ -51,6 +52,14 @@ public class MongoContext : IMongoContext
         mongoClientSettings.LocalThreshold = TimeSpan.FromMilliseconds(options.Value.LocalThreshold);
         mongoClientSettings.RetryReads = options.Value.RetryReads;
         mongoClientSettings.RetryWrites = options.Value.RetryWrites;
+        if (!string.IsNullOrEmpty(certificatePath))
+        {
+            mongoClientSettings.UseTls = true;
+            mongoClientSettings.SslSettings = new SslSettings
+            {
+                ClientCertificates = new[] { X509CertificateLoader.LoadPkcs12FromFile(certificatePath, null) }
+            };
+        }
         this._databaseName = options.Value.MongoDataBaseName;
 
         var mongoClient = new MongoClient(mongoClientSettings);
