@@ -39,20 +39,20 @@ public class ClassMapConfiguration
         // immutable-type convention, so records are mapped through the explicit creator below.
         ConventionRegistry.Remove("__defaults__");
 
-        var pack2 = new ConventionPack();
+        var defaultsPack = new ConventionPack();
 
         var defaultConventions = DefaultConventionPack.Instance.Conventions;
         // Quitar las convenciones que manejan records inmutables
         var exceptConventions = defaultConventions
             .Except(defaultConventions.OfType<ImmutableTypeClassMapConvention>());
-        pack2.AddRange(exceptConventions);
+        defaultsPack.AddRange(exceptConventions);
 
-        ConventionRegistry.Register("__defaults__", pack2, t => true);
+        ConventionRegistry.Register("__defaults__", defaultsPack, t => true);
 
-        RegisterSistemaContextMap();
+        RegisterTemplateConfiguracionMap();
     }
 
-    private static void RegisterSistemaContextMap()
+    private static void RegisterTemplateConfiguracionMap()
     {
         BsonClassMap.RegisterClassMap<TemplateConfiguracion>(map =>
         {
