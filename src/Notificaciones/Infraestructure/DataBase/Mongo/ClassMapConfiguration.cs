@@ -17,18 +17,18 @@ public class ClassMapConfiguration
 
         // Global registrations, so they must run before any collection reads or writes; Guids are
         // stored in the legacy C# binary layout, and ids get sequential comb Guids.
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(new GuidSerializer(MongoDB.Bson.GuidRepresentation.CSharpLegacy));
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterIdGenerator(typeof(Guid), CombGuidGenerator.Instance);
+        BsonSerializer.RegisterSerializer(new GuidSerializer(GuidRepresentation.CSharpLegacy));
+        BsonSerializer.RegisterIdGenerator(typeof(Guid), CombGuidGenerator.Instance);
 
         // DateTime values come back as UTC, decimals keep exact Decimal128 precision, and TimeOnly
         // is written as a string.
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(DateTimeSerializer.UtcInstance);
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(typeof(decimal), new DecimalSerializer(MongoDB.Bson.BsonType.Decimal128));
-        MongoDB.Bson.Serialization.BsonSerializer.RegisterSerializer(typeof(TimeOnly), new TimeOnlySerializer(MongoDB.Bson.BsonType.String));
+        BsonSerializer.RegisterSerializer(DateTimeSerializer.UtcInstance);
+        BsonSerializer.RegisterSerializer(typeof(decimal), new DecimalSerializer(BsonType.Decimal128));
+        BsonSerializer.RegisterSerializer(typeof(TimeOnly), new TimeOnlySerializer(BsonType.String));
 
         var pack = new ConventionPack
         {
-            new EnumRepresentationConvention(MongoDB.Bson.BsonType.String)
+            new EnumRepresentationConvention(BsonType.String)
         };
 
         // The filter t => true applies enum-as-string to every mapped type, so existing documents
